@@ -1,0 +1,281 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace VeldeVel
+{
+    public class pagenumberchooser : Form
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(pagenumberchooser));
+            this.button1 = new System.Windows.Forms.Button();
+            this.singleRadio = new System.Windows.Forms.RadioButton();
+            this.pagescombobox = new System.Windows.Forms.ComboBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.toCombo = new System.Windows.Forms.ComboBox();
+            this.rangeRadio = new System.Windows.Forms.RadioButton();
+            this.allRadio = new System.Windows.Forms.RadioButton();
+            this.fromCombo = new System.Windows.Forms.ComboBox();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.groupBox1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // button1
+            // 
+            resources.ApplyResources(this.button1, "button1");
+            this.button1.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.button1.Name = "button1";
+            this.button1.UseVisualStyleBackColor = true;
+            this.button1.Click += new System.EventHandler(this.button1_Click);
+            // 
+            // singleRadio
+            // 
+            resources.ApplyResources(this.singleRadio, "singleRadio");
+            this.singleRadio.Checked = true;
+            this.singleRadio.Name = "singleRadio";
+            this.singleRadio.TabStop = true;
+            this.singleRadio.UseVisualStyleBackColor = true;
+            // 
+            // pagescombobox
+            // 
+            resources.ApplyResources(this.pagescombobox, "pagescombobox");
+            this.pagescombobox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.pagescombobox.FormattingEnabled = true;
+            this.pagescombobox.Name = "pagescombobox";
+            this.pagescombobox.Click += new System.EventHandler(this.pagescombobox_Click);
+            // 
+            // label1
+            // 
+            resources.ApplyResources(this.label1, "label1");
+            this.label1.Name = "label1";
+            // 
+            // toCombo
+            // 
+            resources.ApplyResources(this.toCombo, "toCombo");
+            this.toCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.toCombo.FormattingEnabled = true;
+            this.toCombo.Name = "toCombo";
+            this.toCombo.SelectedIndexChanged += new System.EventHandler(this.toCombo_SelectedIndexChanged);
+            this.toCombo.Click += new System.EventHandler(this.toCombo_Click);
+            // 
+            // rangeRadio
+            // 
+            resources.ApplyResources(this.rangeRadio, "rangeRadio");
+            this.rangeRadio.Name = "rangeRadio";
+            this.rangeRadio.TabStop = true;
+            this.rangeRadio.UseVisualStyleBackColor = true;
+            // 
+            // allRadio
+            // 
+            resources.ApplyResources(this.allRadio, "allRadio");
+            this.allRadio.Name = "allRadio";
+            this.allRadio.TabStop = true;
+            this.allRadio.UseVisualStyleBackColor = true;
+            this.allRadio.CheckedChanged += new System.EventHandler(this.allRadio_CheckedChanged);
+            // 
+            // fromCombo
+            // 
+            resources.ApplyResources(this.fromCombo, "fromCombo");
+            this.fromCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.fromCombo.FormattingEnabled = true;
+            this.fromCombo.Name = "fromCombo";
+            this.fromCombo.SelectedIndexChanged += new System.EventHandler(this.fromCombo_SelectedIndexChanged);
+            this.fromCombo.Click += new System.EventHandler(this.fromCombo_Click);
+            // 
+            // groupBox1
+            // 
+            resources.ApplyResources(this.groupBox1, "groupBox1");
+            this.groupBox1.Controls.Add(this.singleRadio);
+            this.groupBox1.Controls.Add(this.label1);
+            this.groupBox1.Controls.Add(this.pagescombobox);
+            this.groupBox1.Controls.Add(this.toCombo);
+            this.groupBox1.Controls.Add(this.rangeRadio);
+            this.groupBox1.Controls.Add(this.allRadio);
+            this.groupBox1.Controls.Add(this.fromCombo);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.TabStop = false;
+            // 
+            // pagenumberchooser
+            // 
+            this.AcceptButton = this.button1;
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ControlBox = false;
+            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.button1);
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "pagenumberchooser";
+            this.ShowInTaskbar = false;
+            this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private System.Resources.ResourceManager rm;
+        private Button button1;
+        private RadioButton singleRadio;
+        private ComboBox pagescombobox;
+        private Label label1;
+        private ComboBox toCombo;
+        private RadioButton rangeRadio;
+        private RadioButton allRadio;
+        private ComboBox fromCombo;
+        private GroupBox groupBox1;
+        private List<ImportedPageInPDF> returnedPagesList = new List<ImportedPageInPDF>();
+        private int[] PagesList;
+
+        public pagenumberchooser(int[] pagesList, bool isFront)
+        {
+            rm = new System.Resources.ResourceManager("VeldeVel.Resources.strings", this.GetType().Assembly);
+            InitializeComponent();
+            if(!isFront)
+            {
+                rangeRadio.Enabled = false;
+                fromCombo.Enabled = false;
+                toCombo.Enabled = false;
+                allRadio.Enabled = false;
+            }
+            PagesList = pagesList;
+            pagescombobox.DataSource = pagesList;
+
+            int[] fds = new int[pagesList.Length];
+            pagesList.CopyTo(fds, 0);
+            fromCombo.DataSource = fds;
+
+            int[] tds = new int[pagesList.Length];
+            pagesList.CopyTo(tds, 0);
+            toCombo.DataSource = tds;
+        }
+
+        public List<ImportedPageInPDF> ReturnedPagesList
+        {
+            get { return returnedPagesList; }
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            sendpageback();
+            this.Close();
+        }
+
+        private void sendpageback()
+        {
+            try
+            {
+                if (singleRadio.Checked)
+                {
+                    int item = Int32.Parse(pagescombobox.SelectedValue.ToString());
+                    ImportedPageInPDF page = new ImportedPageInPDF();
+                    page.PageNumber = item - 1;
+                    ReturnedPagesList.Add(page);
+                }
+
+                if (rangeRadio.Checked)
+                {
+                    int fromtext = Int32.Parse(fromCombo.SelectedItem.ToString());
+                    int totext = Int32.Parse(toCombo.SelectedItem.ToString());
+
+                    for (int i = fromtext - 1; i < totext; i++)
+                    {
+                        ImportedPageInPDF page = new ImportedPageInPDF();
+                        page.PageNumber = i;
+                        ReturnedPagesList.Add(page);
+                    }
+                }
+
+                if (allRadio.Checked)
+                {
+                    foreach (int item in PagesList)
+                    {
+                        ImportedPageInPDF page = new ImportedPageInPDF();
+                        page.PageNumber = item - 1; // To account for zero-based index
+                        ReturnedPagesList.Add(page);
+                    }
+                }
+            }
+            catch(Exception)
+            {
+                throw;
+            }
+        }
+
+        private void fromCombo_Click(object sender, EventArgs e)
+        {
+            rangeRadio.Checked = true;
+        }
+
+        private void toCombo_Click(object sender, EventArgs e)
+        {
+            rangeRadio.Checked = true;
+        }
+
+        private void pagescombobox_Click(object sender, EventArgs e)
+        {
+            singleRadio.Checked = true;
+        }
+
+        private void allRadio_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void fromCombo_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            validateRangeValues();
+        }
+
+        private void toCombo_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            validateRangeValues();
+        }
+
+        private void validateRangeValues()
+        {
+            try
+            {
+                if (toCombo.SelectedIndex >= 0 && fromCombo.SelectedIndex >= 0 && toCombo.SelectedIndex < fromCombo.SelectedIndex)
+                {
+                    MessageBox.Show(rm.GetString("Please check your selected values. The 'From' value must be lower than the 'To' value."));
+                    toCombo.SelectedIndex = fromCombo.SelectedIndex;
+                }
+            }
+            catch (ArgumentOutOfRangeException ex)
+            {
+                Console.WriteLine(ex.Message);
+            }
+        }
+
+
+    }
+
+    
+}
