@@ -22,6 +22,7 @@ namespace VeldeVel
 
         public downloadForm()
         {
+            rm = new System.Resources.ResourceManager("VeldeVel.Resources.strings", this.GetType().Assembly);
             InitializeComponent();
             downloadAndInstall();
         }

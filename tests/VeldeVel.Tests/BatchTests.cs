@@ -1,0 +1,39 @@
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Xml.Serialization;
+using Xunit;
+
+namespace VeldeVel.Tests
+{
+    public class BatchTests
+    {
+        [Fact]
+        public void BatchNumbersEachSourceInTheFolder()
+        {
+            string dir = Helpers.TempDir();
+            string src = Directory.CreateDirectory(Path.Combine(dir, "in")).FullName;
+            Helpers.MakePdf(Path.Combine(src, "a.pdf"), "AAA");
+            Helpers.MakePdf(Path.Combine(src, "b.pdf"), "BBB");
+            engine job = new engine();
+            job.Ticket.arrayofstamps.Add(Helpers.Stamp(10, 15));
+            job.Ticket.arrayofstamps.Add(Helpers.Stamp(40, 15));
+            string nsx = Path.Combine(dir, "job.nsx");
+            using (StreamWriter w = new StreamWriter(nsx))
+                new XmlSerializer(typeof(engine)).Serialize(w, job);
+
+            new batchController(src, nsx, 100, 20);
+
+            foreach (string name in new[] { "a_1", "b_2" })
+            {
+                string[] pages = Helpers.PdfPages(Path.Combine(src, name + "_NUMBERED.pdf"));
+                Assert.Single(pages);
+                // A4 holds 4 x 9 tickets of 50 x 30 mm: one full sheet, 100 to 135.
+                var numbers = Regex.Matches(pages[0], @"\b1\d\d\b").Cast<Match>().Select(m => int.Parse(m.Value)).ToList();
+                Assert.Equal(Enumerable.Range(100, 36).SelectMany(n => new[] { n, n }), numbers.OrderBy(n => n));
+                Assert.Equal(36, Regex.Matches(pages[0], name.Substring(0, 1).ToUpper() + "{3}p1").Count);
+            }
+        }
+    }
+}
