@@ -1,5 +1,9 @@
-using System.Collections;
+using System;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.IO;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
@@ -46,17 +50,36 @@ namespace VeldeVel.Tests
             return s;
         }
 
+        /// <summary>The words of a PDF by page, each with the centre of its box, read by pdftotext.</summary>
+        public static List<List<(string text, double x, double y)>> PdfWords(string path)
+        {
+            var pages = new List<List<(string, double, double)>>();
+            foreach (string page in Pdftotext("-bbox", path).Split(new[] { "<page " }, StringSplitOptions.None).Skip(1))
+            {
+                pages.Add(Regex.Matches(page, "<word xMin=\"([^\"]+)\" yMin=\"([^\"]+)\" xMax=\"([^\"]+)\" yMax=\"([^\"]+)\">([^<]*)</word>").Cast<Match>()
+                    .Select(m => (m.Groups[5].Value, (D(m, 1) + D(m, 3)) / 2, (D(m, 2) + D(m, 4)) / 2)).ToList());
+            }
+            return pages;
+        }
+
+        static double D(Match m, int g) => double.Parse(m.Groups[g].Value, CultureInfo.InvariantCulture);
+
         /// <summary>The text of each page of a PDF, read by pdftotext.</summary>
         public static string[] PdfPages(string path)
         {
-            ProcessStartInfo info = new ProcessStartInfo("pdftotext", "-layout \"" + path + "\" -");
+            return Pdftotext("-layout", path).TrimEnd('\f').Split('\f');
+        }
+
+        static string Pdftotext(string mode, string path)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("pdftotext", mode + " \"" + path + "\" -");
             info.UseShellExecute = false;
             info.RedirectStandardOutput = true;
             using (Process p = Process.Start(info))
             {
                 string text = p.StandardOutput.ReadToEnd();
                 p.WaitForExit();
-                return text.TrimEnd('\f').Split('\f');
+                return text;
             }
         }
     }
