@@ -549,7 +549,15 @@ namespace VeldeVel
 
         private void buyMenuItem_Click(object sender, EventArgs e)
         {
-            store.redirectToStore(new EvaluationMonitor(evalMonitorKey), new EncryptedLicenseProvider().GetLicense(licenseParameters, licenseFile));
+            try
+            {
+                store.redirectToStore(new EvaluationMonitor(evalMonitorKey), new EncryptedLicenseProvider().GetLicense(licenseParameters, licenseFile));
+            }
+            catch (Win32Exception ex)
+            {
+                // No program on this system opens web addresses.
+                MessageBox.Show(this, ex.Message, "Buy", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
