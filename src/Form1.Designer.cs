@@ -202,7 +202,7 @@ namespace VeldeVel
             this.sectionsPanel.Dock = System.Windows.Forms.DockStyle.Left;
             this.sectionsPanel.Location = new System.Drawing.Point(0, 24);
             this.sectionsPanel.Name = "sectionsPanel";
-            this.sectionsPanel.Size = new System.Drawing.Size(420, 676);
+            this.sectionsPanel.Size = new System.Drawing.Size(420, 756);
             this.sectionsPanel.TabIndex = 1;
             this.sectionsPanel.Controls.Add(this.stampsSection);
             this.sectionsPanel.Controls.Add(this.numberingSection);
@@ -212,7 +212,7 @@ namespace VeldeVel
             // runPanel
             // 
             this.runPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.runPanel.Location = new System.Drawing.Point(420, 660);
+            this.runPanel.Location = new System.Drawing.Point(420, 740);
             this.runPanel.Name = "runPanel";
             this.runPanel.Size = new System.Drawing.Size(480, 40);
             this.runPanel.TabIndex = 3;
@@ -226,7 +226,7 @@ namespace VeldeVel
             this.previewBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this.previewBox.Location = new System.Drawing.Point(420, 24);
             this.previewBox.Name = "previewBox";
-            this.previewBox.Size = new System.Drawing.Size(480, 636);
+            this.previewBox.Size = new System.Drawing.Size(480, 716);
             this.previewBox.TabIndex = 2;
             this.previewBox.TabStop = false;
             this.previewBox.Paint += new System.Windows.Forms.PaintEventHandler(this.previewBox_Paint);
@@ -297,8 +297,8 @@ namespace VeldeVel
             this.templateSection.Dock = System.Windows.Forms.DockStyle.Top;
             this.templateSection.HeaderText = "Template";
             this.templateSection.Name = "templateSection";
-            this.templateSection.OpenHeight = 250;
-            this.templateSection.Size = new System.Drawing.Size(400, 250);
+            this.templateSection.OpenHeight = 240;
+            this.templateSection.Size = new System.Drawing.Size(400, 240);
             this.templateSection.TabIndex = 3;
             this.templateSection.Controls.Add(this.frontTemplateButton);
             this.templateSection.Controls.Add(this.frontFileLabel);
@@ -834,7 +834,7 @@ namespace VeldeVel
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(900, 700);
+            this.ClientSize = new System.Drawing.Size(900, 780);
             this.Controls.Add(this.previewBox);
             this.Controls.Add(this.runPanel);
             this.Controls.Add(this.sectionsPanel);

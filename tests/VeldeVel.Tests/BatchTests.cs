@@ -1,4 +1,5 @@
-using System.Collections;
+using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -33,6 +34,35 @@ namespace VeldeVel.Tests
                 var numbers = Regex.Matches(pages[0], @"\b1\d\d\b").Cast<Match>().Select(m => int.Parse(m.Value)).ToList();
                 Assert.Equal(Enumerable.Range(100, 36).SelectMany(n => new[] { n, n }), numbers.OrderBy(n => n));
                 Assert.Equal(36, Regex.Matches(pages[0], name.Substring(0, 1).ToUpper() + "{3}p1").Count);
+            }
+        }
+
+        [Fact]
+        public void BatchFailuresAreLoggedWithoutACrash()
+        {
+            string dir = Helpers.TempDir();
+            string nsx = Path.Combine(dir, "job.nsx");
+            using (StreamWriter w = new StreamWriter(nsx))
+                new XmlSerializer(typeof(engine)).Serialize(w, new engine());
+            string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "VeldeVel", "VeldeVelLog.txt");
+            File.Delete(log);
+
+            Assert.Equal(0, Run(nsx + " -source " + Path.Combine(dir, "missing.pdf")));
+            Assert.Equal(0, Run(nsx + " -source " + dir + " -range"));
+
+            string[] lines = File.ReadAllLines(log);
+            Assert.Contains("missing.pdf", lines[0]);
+            Assert.Contains("Please check your range and startnumber", lines[1]);
+        }
+
+        static int Run(string arguments)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + typeof(engine).Assembly.Location + "\" " + arguments);
+            info.UseShellExecute = false;
+            using (Process p = Process.Start(info))
+            {
+                p.WaitForExit();
+                return p.ExitCode;
             }
         }
     }
