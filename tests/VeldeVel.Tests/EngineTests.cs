@@ -134,14 +134,14 @@ namespace VeldeVel.Tests
             {
                 Assert.Equal(28.345, calcfunctions.convertUnit(10));
                 Assert.Equal(10, calcfunctions.convertUnitBack(28.345));
-                settings.units = "Inches";
+                settings["units"] = "Inches";
                 Assert.Equal(72, calcfunctions.convertUnit(1));
-                settings.units = "Points";
+                settings["units"] = "Points";
                 Assert.Equal(5, calcfunctions.convertUnit(5));
             }
             finally
             {
-                settings.units = "Millimetres";
+                settings["units"] = "Millimetres";
             }
         }
 
