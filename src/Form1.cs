@@ -149,8 +149,10 @@ namespace VeldeVel
                 {
                     PdfPage page = doc.Pages[pageNumber];
                     PdfRectangle box = page.HasTrimBox ? page.TrimBox : page.MediaBox;
-                    job.Ticket.WidthAsPoints = box.Width;
-                    job.Ticket.HeightAsPoints = box.Height;
+                    // The page's shown size; the rotation helper swaps it back for a turned page.
+                    bool turned = page.Rotate == 90 || page.Rotate == 270;
+                    job.Ticket.WidthAsPoints = turned ? box.Height : box.Width;
+                    job.Ticket.HeightAsPoints = turned ? box.Width : box.Height;
                 }
             }
 

@@ -121,9 +121,10 @@ namespace VeldeVel
         public string changedDoc;
         
         /// <summary>
-        /// Makes landscape pages rotated 90 or 270 portrait with no rotation. The job's ticket
-        /// width and height are swapped once per changed page, so with two such pages the ticket
-        /// ends up as it was.
+        /// Copies pages rotated 90 or 270 with no rotation, their MediaBox and content unchanged
+        /// (PDFsharp 6 reads Orientation from the MediaBox, and setting it swaps the box). The
+        /// job's ticket width and height are swapped once per changed page, so with two such pages
+        /// the ticket ends up as it was.
         /// </summary>
         public void HackPageRotation(string fileName, engine job)
         {
@@ -135,21 +136,17 @@ namespace VeldeVel
             {
                 PdfPage page = doc.Pages[j];
 
-                if (page.Orientation == PageOrientation.Landscape)
+                if (page.Rotate == 90 || page.Rotate == 270)
                 {
-                    if (page.Rotate == 90 || page.Rotate == 270)
-                    {
-                        page.Rotate = 0;
-                        page.Orientation = PageOrientation.Portrait;
+                    page.Rotate = 0;
 
-                        double tspxwidth = job.Ticket.WidthAsPoints;
-                        double tspxheight = job.Ticket.HeightAsPoints;
+                    double tspxwidth = job.Ticket.WidthAsPoints;
+                    double tspxheight = job.Ticket.HeightAsPoints;
 
-                        job.Ticket.WidthAsPoints = tspxheight;
-                        job.Ticket.HeightAsPoints = tspxwidth;
+                    job.Ticket.WidthAsPoints = tspxheight;
+                    job.Ticket.HeightAsPoints = tspxwidth;
 
-                        hasChanged = true;
-                    }
+                    hasChanged = true;
                 }
             }
             

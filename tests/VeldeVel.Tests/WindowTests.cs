@@ -113,21 +113,24 @@ namespace VeldeVel.Tests
             Assert.Equal((150.0, 90.0, 1), (Math.Round(form.job.Ticket.WidthAsPoints, 2), Math.Round(form.job.Ticket.HeightAsPoints, 2), form.job.frontMasterPage.ImportedPages.Count));
             Assert.Equal("one.pdf", Find<Label>(form, "frontFileLabel").Text);
 
-            string rotated = Path.Combine(dir, "rotated.pdf");
-            using (PdfDocument doc = new PdfDocument())
+            foreach ((double width, double height) in new[] { (300.0, 200.0), (200.0, 300.0) })
             {
-                PdfPage page = doc.AddPage();
-                page.MediaBox = new PdfRectangle(new XPoint(0, 0), new XPoint(300, 200));
-                page.Rotate = 90;
-                doc.Save(rotated);
+                string rotated = Path.Combine(dir, "rotated" + width + ".pdf");
+                using (PdfDocument doc = new PdfDocument())
+                {
+                    PdfPage page = doc.AddPage();
+                    page.MediaBox = new PdfRectangle(new XPoint(0, 0), new XPoint(width, height));
+                    page.Rotate = 90;
+                    doc.Save(rotated);
+                }
+                form.loadTemplate(rotated, true);
+                masterTemplate front = form.job.frontMasterPage;
+                Assert.True(front.HasFileBeenConverted);
+                Assert.Equal(rotated, front.OriginalFileName);
+                Assert.NotEqual(rotated, front.filePath);
+                Assert.Equal((width, height), (Math.Round(form.job.Ticket.WidthAsPoints, 2), Math.Round(form.job.Ticket.HeightAsPoints, 2)));
+                Assert.Equal((width, height, 0), (Math.Round(front.MediaBox.Width, 2), Math.Round(front.MediaBox.Height, 2), front.Rotation));
             }
-            form.loadTemplate(rotated, true);
-            masterTemplate front = form.job.frontMasterPage;
-            Assert.True(front.HasFileBeenConverted);
-            Assert.Equal(rotated, front.OriginalFileName);
-            Assert.NotEqual(rotated, front.filePath);
-            Assert.Equal((200.0, 300.0), (Math.Round(form.job.Ticket.WidthAsPoints, 2), Math.Round(form.job.Ticket.HeightAsPoints, 2)));
-            Assert.Equal((200.0, 300.0, 0), (Math.Round(front.MediaBox.Width, 2), Math.Round(front.MediaBox.Height, 2), front.Rotation));
         }
 
         [Fact]
