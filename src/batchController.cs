@@ -36,13 +36,13 @@ namespace VeldeVel
             catch(FileNotFoundException e)
             {
                 // Only a missing project file is logged here; any other failure during numbering
-                // is swallowed.
+                // is passed on to the caller.
                 LogWriter.writeLog(e.Message + " Please check that the .NSX file exists in the location specified, and that it is spelled correctly.");
 
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                
+                throw;
             }
             
             
@@ -73,7 +73,7 @@ namespace VeldeVel
                 worker = new BackgroundWorker();
                 worker.WorkerReportsProgress = true;
                 job.frontMasterPage.filePath = entry;
-                string outputPath = Path.GetDirectoryName(entry) + "\\" + Path.GetFileNameWithoutExtension(entry);
+                string outputPath = Path.Combine(Path.GetDirectoryName(entry), Path.GetFileNameWithoutExtension(entry));
                 // For "C:\in\a.pdf" as the first file this gives "C:\in\a_1_NUMBERED.pdf", written
                 // next to the source.
                 job.PDFfilename = outputPath + "_" + i + "_NUMBERED.pdf";
@@ -90,15 +90,20 @@ namespace VeldeVel
             try
             {
                 job = (engine)reader.Deserialize(file);
-                file.Close();
             }
             catch (InvalidOperationException e)
             {
                 LogWriter.writeLog(e.Message);
+                throw;
             }
             catch (Exception e)
             {
                 LogWriter.writeLog(e.Message);
+                throw;
+            }
+            finally
+            {
+                file.Close();
             }
         }
         /// <summary>

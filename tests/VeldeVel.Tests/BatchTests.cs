@@ -35,6 +35,20 @@ namespace VeldeVel.Tests
                 Assert.Equal(Enumerable.Range(100, 36).SelectMany(n => new[] { n, n }), numbers.OrderBy(n => n));
                 Assert.Equal(36, Regex.Matches(pages[0], name.Substring(0, 1).ToUpper() + "{3}p1").Count);
             }
+
+            // A source named relative to the current folder is numbered beside itself.
+            Helpers.MakePdf(Path.Combine(dir, "c.pdf"), "CCC");
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = dir;
+            try
+            {
+                new batchController("c.pdf", nsx, null, null);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+            }
+            Assert.True(File.Exists(Path.Combine(dir, "c_1_NUMBERED.pdf")));
         }
 
         [Fact]
@@ -49,15 +63,26 @@ namespace VeldeVel.Tests
 
             Assert.Equal(0, Run(nsx + " -source " + Path.Combine(dir, "missing.pdf")));
             Assert.Equal(0, Run(nsx + " -source " + dir + " -range"));
+            string notPdf = Path.Combine(dir, "text.pdf");
+            File.WriteAllText(notPdf, "not a PDF");
+            Assert.Equal(0, Run(nsx + " -source " + notPdf));
+            string badNsx = Path.Combine(dir, "bad.nsx");
+            File.WriteAllText(badNsx, "<engine><startnumber>1<");
+            Assert.Equal(0, Run(badNsx + " -source " + notPdf));
 
             string[] lines = File.ReadAllLines(log);
             Assert.Contains("missing.pdf", lines[0]);
             Assert.Contains("Please check your range and startnumber", lines[1]);
+            // A failure while numbering is logged; a broken job file is logged as such, not as
+            // the null job that it left.
+            Assert.Contains("no valid PDF file header", lines[2]);
+            Assert.All(lines.Skip(4), line => Assert.Contains("error in XML document", line));
+            Assert.Equal(6, lines.Length);
         }
 
         static int Run(string arguments)
         {
-            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + typeof(engine).Assembly.Location + "\" " + arguments);
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "VeldeVel.exe") + "\" " + arguments);
             info.UseShellExecute = false;
             using (Process p = Process.Start(info))
             {
