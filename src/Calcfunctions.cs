@@ -59,15 +59,11 @@ namespace VeldeVel
             // of zero throws DivideByZeroException.
             System.Math.DivRem(range, ticketsperpage, out newPageCount);
 
-            int ticketsHalf = ticketsperpage / 2;
             if (newPageCount != 0)
             {
-                // A remainder up to half a page is padded to a full page. With 8 per page and
-                // range 10, pagerange becomes 16 and pagecount 2.
-                if (newPageCount <= ticketsHalf)
-                {
-                   newPageCount = ticketsperpage - newPageCount;
-                }
+                // A remainder is padded to a full page. With 8 per page and range 10 or 13,
+                // pagerange becomes 16 and pagecount 2.
+                newPageCount = ticketsperpage - newPageCount;
             }
 
             PageRangeandCountStruct dummy = new PageRangeandCountStruct();

@@ -24,7 +24,7 @@ namespace VeldeVel
         private System.Drawing.Font _font = Properties.Settings.Default.theFont;
         private System.Drawing.Color _color = Properties.Settings.Default.colour;
 
-        private XStringFormat _sFormat;
+        private XStringFormat _sFormat = XStringFormats.Center;
         /// <summary>
         /// Defaults come from application settings. The cast drops the fraction, so a 10.5 pt
         /// setting gives 10.
@@ -128,8 +128,7 @@ namespace VeldeVel
         }
 
         /// <summary>
-        /// Needs format to be set first. The constructor leaves it null, so ToString and
-        /// DisplayString fail until it is assigned. Unknown alignments fall back to Centre.
+        /// A new stamp's format is centred. Unknown alignments fall back to Centre.
         /// </summary>
         private string alignmentname()
         {
@@ -156,7 +155,7 @@ namespace VeldeVel
             get {return calcfunctions.convertUnitBack(_X);}
             set
             {
-                if (value != _X)
+                if (value != X)
                 {
                     _X = calcfunctions.convertUnit(value);
                     NotifyPropertyChanged("X");
@@ -168,7 +167,7 @@ namespace VeldeVel
             get { return calcfunctions.convertUnitBack(_Y); }
             set
             {
-                if (value != _Y)
+                if (value != Y)
                 {
                     _Y = calcfunctions.convertUnit(value);
                     NotifyPropertyChanged("Y");

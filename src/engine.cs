@@ -311,7 +311,7 @@ namespace VeldeVel
             XGraphicsState state = gfx.Save();
             gfx.TranslateTransform(x + st.xAsPoints, y + st.yAsPoints);
             gfx.RotateTransform(st.rotation);
-            gfx.DrawString(number, font, brush, 0, 0, st.format ?? XStringFormats.Center);
+            gfx.DrawString(number, font, brush, 0, 0, st.format);
             gfx.Restore(state);
         }
         #endregion

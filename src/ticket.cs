@@ -56,7 +56,7 @@ namespace VeldeVel
             get { return calcfunctions.convertUnitBack(_Width);}
             set
             {
-                if (value != _Width)
+                if (value != Width)
                 {
                     _Width = calcfunctions.convertUnit(value);
                     NotifyPropertyChanged("Width");
@@ -72,7 +72,7 @@ namespace VeldeVel
             get { return calcfunctions.convertUnitBack(_Height); }
             set
             {
-                if (value != _Height)
+                if (value != Height)
                 {
                     _Height = calcfunctions.convertUnit(value);
                     NotifyPropertyChanged("Height");

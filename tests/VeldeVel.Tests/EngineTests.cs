@@ -112,6 +112,7 @@ namespace VeldeVel.Tests
             PdfPage page = PdfReader.Open(job.PDFfilename, PdfDocumentOpenMode.Import).Pages[0];
             Assert.Equal(new[] { 595.0, 420.0 }, new[] { page.Width.Point, page.Height.Point });
 
+            Assert.Equal(new Size(1417, 2004), PageSizeConverter.ToSize(PageSize.B2));
             Assert.Throws<ArgumentException>(() => PageSizeConverter.ToSize((PageSize)999));
         }
 
@@ -120,7 +121,8 @@ namespace VeldeVel.Tests
         {
             PageRangeandCountStruct padded = calcfunctions.calcpagecount(8, 10);
             Assert.Equal((16, 2), (padded.pagerange, padded.pagecount));
-            Assert.Equal(2, calcfunctions.calcpagecount(8, 13).pagecount);
+            PageRangeandCountStruct over = calcfunctions.calcpagecount(8, 13);
+            Assert.Equal((16, 2), (over.pagerange, over.pagecount));
             Assert.Equal(1, calcfunctions.calcpagecount(8, 8).pagecount);
             Assert.Equal(20, calcfunctions.calccentredoffsets(50, 3, 200, 5, 0));
             Assert.Equal(23, calcfunctions.calccentredoffsets(50, 3, 200, 5, 3));
@@ -170,6 +172,7 @@ namespace VeldeVel.Tests
             Assert.Equal(XStringAlignment.Near, t.format.Alignment);
             Assert.Equal((100.0, 145.0, 90), (t.xAsPoints, t.yAsPoints, t.rotation));
             Assert.Equal(Color.Red, ((stamp)back.Ticket.backarrayofstamps[0]).color);
+            Assert.Contains("Centre", new stamp().DisplayString);
             Assert.Equal((3, false, 3.0, 200.0), (back.collation, back.leftToRight, back.gutter, back.Ticket.WidthAsPoints));
         }
     }
