@@ -157,7 +157,8 @@ namespace VeldeVel
             }
 
             rotationHelper helper = new rotationHelper();
-            helper.HackPageRotation(fileName, job);
+            // Only the front sizes the ticket, so a back's swap goes to a spare job.
+            helper.HackPageRotation(fileName, isFront ? job : new engine());
             template.HasFileBeenConverted = helper.hasChanged;
             template.OriginalFileName = fileName;
             template.filePath = helper.hasChanged ? helper.changedDoc : fileName;
@@ -441,7 +442,7 @@ namespace VeldeVel
             {
                 float markWidth = st.FontSize * scale * 2.4f;
                 float markHeight = st.FontSize * scale * 0.7f;
-                XStringAlignment alignment = st.format == null ? XStringAlignment.Center : st.format.Alignment;
+                XStringAlignment alignment = st.format.Alignment;
                 float markLeft = alignment == XStringAlignment.Near ? 0 : alignment == XStringAlignment.Far ? -markWidth : -markWidth / 2;
                 System.Drawing.Drawing2D.GraphicsState state = g.Save();
                 g.TranslateTransform(x + (float)st.xAsPoints * scale, y + (float)st.yAsPoints * scale);

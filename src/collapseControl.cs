@@ -88,13 +88,14 @@ namespace VeldeVel
         {
             // An alpha of 76 out of 255 draws the focus line at about 30 percent opacity over the
             // text colour.
-            Pen p = new Pen(Color.FromArgb(76, TextColor), 1);
-
-            // The line starts 20 scaled pixels in, past the arrow, and ends at 12 scaled pixels
-            // plus the title width, 3 pixels above the header bottom.
-            graphics.DrawLine(p, fillArea.Left + 20 * CurrentScaleFactor.Width,
-                fillArea.Bottom - 3, fillArea.Left + 12 * CurrentScaleFactor.Width + TextSize.Width,
-                fillArea.Bottom - 3);
+            using (Pen p = new Pen(Color.FromArgb(76, TextColor), 1))
+            {
+                // The line starts 20 scaled pixels in, past the arrow, and ends at 12 scaled pixels
+                // plus the title width, 3 pixels above the header bottom.
+                graphics.DrawLine(p, fillArea.Left + 20 * CurrentScaleFactor.Width,
+                    fillArea.Bottom - 3, fillArea.Left + 12 * CurrentScaleFactor.Width + TextSize.Width,
+                    fillArea.Bottom - 3);
+            }
         }
 
         private void drawTriangle(Graphics formGraphics, RectangleF fillArea)
@@ -114,11 +115,14 @@ namespace VeldeVel
                 thirdPoint = new PointF(fillArea.X + 13 * CurrentScaleFactor.Width, fillArea.Top + 10 * CurrentScaleFactor.Height);
             }
 
-            System.Drawing.Drawing2D.GraphicsPath p = new System.Drawing.Drawing2D.GraphicsPath();
-            // Repeating the first point closes the triangle before it is filled.
-            PointF[] curvePoints = { firstPoint, secondPoint, thirdPoint, firstPoint };
-            p.AddLines(curvePoints);
-            formGraphics.FillPath(new SolidBrush(arrowcolor), p);
+            using (System.Drawing.Drawing2D.GraphicsPath p = new System.Drawing.Drawing2D.GraphicsPath())
+            using (SolidBrush brush = new SolidBrush(arrowcolor))
+            {
+                // Repeating the first point closes the triangle before it is filled.
+                PointF[] curvePoints = { firstPoint, secondPoint, thirdPoint, firstPoint };
+                p.AddLines(curvePoints);
+                formGraphics.FillPath(brush, p);
+            }
         }
 
         private void collapseControl_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -196,17 +200,18 @@ namespace VeldeVel
         }
 
         /// <summary>
-        /// Only Ctrl+Left closes and only Ctrl+Right opens, and any other key leaves the state
-        /// unchanged, although every key press still repaints the control.
+        /// Only Ctrl+Left closes and only Ctrl+Right opens, and only while the panel is
+        /// Collapsible; any other key leaves the state unchanged, although every key press still
+        /// repaints the control.
         /// </summary>
         private void rollupCollapsible(collapseControl collapsible, System.Windows.Forms.KeyEventArgs e)
         {
 
-            if (e.KeyCode == System.Windows.Forms.Keys.Left && e.Modifiers == Keys.Control)
+            if (collapsible.Collapsible && e.KeyCode == System.Windows.Forms.Keys.Left && e.Modifiers == Keys.Control)
             {
                 closePanel(false);
             }
-            else if (e.KeyCode == System.Windows.Forms.Keys.Right && e.Modifiers == Keys.Control)
+            else if (collapsible.Collapsible && e.KeyCode == System.Windows.Forms.Keys.Right && e.Modifiers == Keys.Control)
             {
                 openPanel(true);
             }

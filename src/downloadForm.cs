@@ -50,7 +50,9 @@ namespace VeldeVel
 				{
 					retryCount++;
 					CleanUp();
+					myWebClient = new System.Net.WebClient();
 					downloadAndInstall();
+					return;
 				}
 				MessageBox.Show(rm.GetString("Sorry the download failed. Please try again later."), rm.GetString("Download Failed."), MessageBoxButtons.OK);
 				return;

@@ -123,12 +123,12 @@ namespace VeldeVel
         /// <summary>
         /// Copies pages rotated 90 or 270 with no rotation, their MediaBox and content unchanged
         /// (PDFsharp 6 reads Orientation from the MediaBox, and setting it swaps the box). The
-        /// job's ticket width and height are swapped once per changed page, so with two such pages
-        /// the ticket ends up as it was.
+        /// job's ticket width and height are swapped once, at the first changed page.
         /// </summary>
         public void HackPageRotation(string fileName, engine job)
         {
             PdfDocument doc = PdfSharp.Pdf.IO.PdfReader.Open(fileName, PdfDocumentOpenMode.Modify);
+            bool ticketSwapped = false;
 
             // hasChanged is never cleared, so reusing an instance can save a file even when the
             // current document has no such pages.
@@ -140,11 +140,15 @@ namespace VeldeVel
                 {
                     page.Rotate = 0;
 
-                    double tspxwidth = job.Ticket.WidthAsPoints;
-                    double tspxheight = job.Ticket.HeightAsPoints;
+                    if (!ticketSwapped)
+                    {
+                        double tspxwidth = job.Ticket.WidthAsPoints;
+                        double tspxheight = job.Ticket.HeightAsPoints;
 
-                    job.Ticket.WidthAsPoints = tspxheight;
-                    job.Ticket.HeightAsPoints = tspxwidth;
+                        job.Ticket.WidthAsPoints = tspxheight;
+                        job.Ticket.HeightAsPoints = tspxwidth;
+                        ticketSwapped = true;
+                    }
 
                     hasChanged = true;
                 }
@@ -174,14 +178,15 @@ namespace VeldeVel
         public void drawStamp(Graphics gr, RectangleF rect, SolidBrush brush)
         {
             gr.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-            float quartwidth = rect.Width / 4;
+            float quartwidth = (rect.Width - 4) / 4;
 
 
             using (brush)
             {
                 drawX(gr, new RectangleF(rect.X, rect.Y, quartwidth, rect.Height), brush);
-                // From the second mark on, each X is moved 4 units right. On a 100-wide rect the
-                // marks start at 0, 29, 54 and 79, so the last one reaches 4 past the right edge.
+                // From the second mark on, each X is moved 4 units right, and the marks are
+                // narrowed by that much: on a 100-wide rect they start at 0, 28, 52 and 76 and the
+                // last one ends at the right edge.
                 drawX(gr, new RectangleF(rect.X + quartwidth + 4, rect.Y, quartwidth, rect.Height), brush);
                 drawX(gr, new RectangleF(rect.X + ((quartwidth * 2) + 4), rect.Y, quartwidth, rect.Height), brush);
                 drawX(gr, new RectangleF(rect.X + (quartwidth * 3) + 4, rect.Y, quartwidth, rect.Height), brush);

@@ -92,6 +92,10 @@ namespace VeldeVel.Tests
             Assert.False(section.Open);
             Raise(child, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Right));
             Assert.Equal((true, open), (section.Open, section.Height));
+
+            section.Collapsible = false;
+            Raise(child, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Left));
+            Assert.Equal((true, open), (section.Open, section.Height));
         }
 
         [Fact]
@@ -113,24 +117,39 @@ namespace VeldeVel.Tests
             Assert.Equal((150.0, 90.0, 1), (Math.Round(form.job.Ticket.WidthAsPoints, 2), Math.Round(form.job.Ticket.HeightAsPoints, 2), form.job.frontMasterPage.ImportedPages.Count));
             Assert.Equal("one.pdf", Find<Label>(form, "frontFileLabel").Text);
 
-            foreach ((double width, double height) in new[] { (300.0, 200.0), (200.0, 300.0) })
+            Func<double, double, int, string> rotatedPdf = (width, height, pages) =>
             {
-                string rotated = Path.Combine(dir, "rotated" + width + ".pdf");
+                string path = Path.Combine(dir, "rotated" + width + "x" + pages + ".pdf");
                 using (PdfDocument doc = new PdfDocument())
                 {
-                    PdfPage page = doc.AddPage();
-                    page.MediaBox = new PdfRectangle(new XPoint(0, 0), new XPoint(width, height));
-                    page.Rotate = 90;
-                    doc.Save(rotated);
+                    for (int i = 0; i < pages; i++)
+                    {
+                        PdfPage page = doc.AddPage();
+                        page.MediaBox = new PdfRectangle(new XPoint(0, 0), new XPoint(width, height));
+                        page.Rotate = 90;
+                    }
+                    doc.Save(path);
                 }
+                return path;
+            };
+            Func<(double, double)> ticket = () => (Math.Round(form.job.Ticket.WidthAsPoints, 2), Math.Round(form.job.Ticket.HeightAsPoints, 2));
+            foreach ((double width, double height) in new[] { (300.0, 200.0), (200.0, 300.0) })
+            {
+                string rotated = rotatedPdf(width, height, 1);
                 form.loadTemplate(rotated, true);
                 masterTemplate front = form.job.frontMasterPage;
                 Assert.True(front.HasFileBeenConverted);
                 Assert.Equal(rotated, front.OriginalFileName);
                 Assert.NotEqual(rotated, front.filePath);
-                Assert.Equal((width, height), (Math.Round(form.job.Ticket.WidthAsPoints, 2), Math.Round(form.job.Ticket.HeightAsPoints, 2)));
+                Assert.Equal((width, height), ticket());
                 Assert.Equal((width, height, 0), (Math.Round(front.MediaBox.Width, 2), Math.Round(front.MediaBox.Height, 2), front.Rotation));
             }
+
+            // A turned back page leaves the ticket alone; two turned pages swap it once.
+            form.loadTemplate(rotatedPdf(300, 200, 1), false);
+            Assert.Equal((200.0, 300.0), ticket());
+            new rotationHelper().HackPageRotation(rotatedPdf(300, 200, 2), form.job);
+            Assert.Equal((300.0, 200.0), ticket());
         }
 
         [Fact]
