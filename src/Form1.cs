@@ -363,7 +363,6 @@ namespace VeldeVel
         private void addStampButton_Click(object sender, EventArgs e)
         {
             stamp st = new stamp();
-            st.format = XStringFormats.Center;
             st.xAsPoints = job.Ticket.WidthAsPoints / 2;
             st.yAsPoints = job.Ticket.HeightAsPoints / 2;
             currentStamps.Add(st);
