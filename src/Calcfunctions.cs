@@ -54,24 +54,24 @@ namespace VeldeVel
 
         public static PageRangeandCountStruct calcpagecount(int ticketsperpage, int range)
         {
-            int newPageCount = 0;
+            int padding = 0;
             // DivRem's out value is the remainder, and its quotient is discarded. A ticketsperpage
             // of zero throws DivideByZeroException.
-            System.Math.DivRem(range, ticketsperpage, out newPageCount);
+            System.Math.DivRem(range, ticketsperpage, out padding);
 
-            if (newPageCount != 0)
+            if (padding != 0)
             {
                 // A remainder is padded to a full page. With 8 per page and range 10 or 13,
                 // pagerange becomes 16 and pagecount 2.
-                newPageCount = ticketsperpage - newPageCount;
+                padding = ticketsperpage - padding;
             }
 
-            PageRangeandCountStruct dummy = new PageRangeandCountStruct();
+            PageRangeandCountStruct result = new PageRangeandCountStruct();
 
-            dummy.pagerange = range + newPageCount;
-            dummy.pagecount = dummy.pagerange / ticketsperpage;
+            result.pagerange = range + padding;
+            result.pagecount = result.pagerange / ticketsperpage;
             
-            return dummy;
+            return result;
         }
 
 

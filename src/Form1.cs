@@ -167,7 +167,7 @@ namespace VeldeVel
             template.ImportedPages = pages;
             if (pages.Count == 0)
             {
-                template.retroBork(true);
+                template.addImportedPage(true);
             }
             template.SinglePageImport = template.ImportedPages.Count == 1;
             using (PdfDocument doc = PdfReader.Open(template.filePath, PdfDocumentOpenMode.Import))

@@ -255,12 +255,12 @@ namespace VeldeVel
         /// Appends a page carrying the current PageNumber. Duplicates are allowed and the duplex
         /// flags are not updated.
         /// </summary>
-        public void retroBork(bool isNumbered)
+        public void addImportedPage(bool isNumbered)
         {
-            ImportedPageInPDF bork = new ImportedPageInPDF();
-            bork.PageNumber = _pagenumber;
-            bork.IsNumbered = isNumbered;
-            importedPages.Add(bork);
+            ImportedPageInPDF page = new ImportedPageInPDF();
+            page.PageNumber = _pagenumber;
+            page.IsNumbered = isNumbered;
+            importedPages.Add(page);
         }
 
         public ActiveBox SelectedBox

@@ -33,8 +33,8 @@ namespace VeldeVel
         private double _X;
         private double _Y;
         private int _rotation;
-        private double ixunits;
-        private double iyunits;
+        private double _xunits;
+        private double _yunits;
         #endregion
 
         #region Constructors
@@ -227,8 +227,8 @@ namespace VeldeVel
         /// <summary>
         /// Stored as given, with no unit conversion.
         /// </summary>
-        public double xunits { get => ixunits; set => ixunits = value; }
-        public double yunits { get => iyunits; set => iyunits = value; }
+        public double xunits { get => _xunits; set => _xunits = value; }
+        public double yunits { get => _yunits; set => _yunits = value; }
 
         public event PropertyChangedEventHandler PropertyChanged;
 

@@ -12,9 +12,9 @@ namespace VeldeVel
             }
             // Any assigned text is discarded, so the label always shows the unit string read at
             // construction.
-            set { base.Text = unitTex; }
+            set { base.Text = unitText; }
         }
 
-        private string unitTex = Properties.Settings.Default.unitstring;
+        private string unitText = Properties.Settings.Default.unitstring;
     }
 }

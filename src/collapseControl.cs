@@ -204,14 +204,14 @@ namespace VeldeVel
         /// Collapsible; any other key leaves the state unchanged, although every key press still
         /// repaints the control.
         /// </summary>
-        private void rollupCollapsible(collapseControl collapsible, System.Windows.Forms.KeyEventArgs e)
+        private void rollupCollapsible(collapseControl panel, System.Windows.Forms.KeyEventArgs e)
         {
 
-            if (collapsible.Collapsible && e.KeyCode == System.Windows.Forms.Keys.Left && e.Modifiers == Keys.Control)
+            if (panel.Collapsible && e.KeyCode == System.Windows.Forms.Keys.Left && e.Modifiers == Keys.Control)
             {
                 closePanel(false);
             }
-            else if (collapsible.Collapsible && e.KeyCode == System.Windows.Forms.Keys.Right && e.Modifiers == Keys.Control)
+            else if (panel.Collapsible && e.KeyCode == System.Windows.Forms.Keys.Right && e.Modifiers == Keys.Control)
             {
                 openPanel(true);
             }
@@ -232,14 +232,14 @@ namespace VeldeVel
 
         private void openPanel(bool openStatus)
         {
-            float divideVar = 1f;
+            float scale = 1f;
             // OpenHeight is stored unscaled and multiplied by the vertical scale factor, so an
             // OpenHeight of 100 at 1.25 scaling gives a height of 125.
             if (CurrentScaleFactor.Height != 1)
             {
-                divideVar *= CurrentScaleFactor.Height;
+                scale *= CurrentScaleFactor.Height;
             }
-            this.Height = (int)(openheight * divideVar);
+            this.Height = (int)(openheight * scale);
 
             open = openStatus;
         }

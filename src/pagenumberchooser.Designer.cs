@@ -168,13 +168,13 @@ namespace VeldeVel
             PagesList = pagesList;
             pagescombobox.DataSource = pagesList;
 
-            int[] fds = new int[pagesList.Length];
-            pagesList.CopyTo(fds, 0);
-            fromCombo.DataSource = fds;
+            int[] fromDataSource = new int[pagesList.Length];
+            pagesList.CopyTo(fromDataSource, 0);
+            fromCombo.DataSource = fromDataSource;
 
-            int[] tds = new int[pagesList.Length];
-            pagesList.CopyTo(tds, 0);
-            toCombo.DataSource = tds;
+            int[] toDataSource = new int[pagesList.Length];
+            pagesList.CopyTo(toDataSource, 0);
+            toCombo.DataSource = toDataSource;
         }
 
         public List<ImportedPageInPDF> ReturnedPagesList
@@ -202,10 +202,10 @@ namespace VeldeVel
 
                 if (rangeRadio.Checked)
                 {
-                    int fromtext = Int32.Parse(fromCombo.SelectedItem.ToString());
-                    int totext = Int32.Parse(toCombo.SelectedItem.ToString());
+                    int fromPage = Int32.Parse(fromCombo.SelectedItem.ToString());
+                    int toPage = Int32.Parse(toCombo.SelectedItem.ToString());
 
-                    for (int i = fromtext - 1; i < totext; i++)
+                    for (int i = fromPage - 1; i < toPage; i++)
                     {
                         ImportedPageInPDF page = new ImportedPageInPDF();
                         page.PageNumber = i;

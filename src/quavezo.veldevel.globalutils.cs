@@ -18,9 +18,9 @@ namespace VeldeVel
         /// </summary>
         public static string makeNewFileNameinTempDirectory(string sFilename)
         {
-            string fileNoExt = Path.GetFileName(sFilename);
+            string fileName = Path.GetFileName(sFilename);
 
-            return (Path.Combine(Path.GetTempPath(), fileNoExt));
+            return (Path.Combine(Path.GetTempPath(), fileName));
             
         }
 
@@ -142,11 +142,11 @@ namespace VeldeVel
 
                     if (!ticketSwapped)
                     {
-                        double tspxwidth = job.Ticket.WidthAsPoints;
-                        double tspxheight = job.Ticket.HeightAsPoints;
+                        double ticketWidth = job.Ticket.WidthAsPoints;
+                        double ticketHeight = job.Ticket.HeightAsPoints;
 
-                        job.Ticket.WidthAsPoints = tspxheight;
-                        job.Ticket.HeightAsPoints = tspxwidth;
+                        job.Ticket.WidthAsPoints = ticketHeight;
+                        job.Ticket.HeightAsPoints = ticketWidth;
                         ticketSwapped = true;
                     }
 

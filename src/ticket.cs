@@ -36,13 +36,13 @@ namespace VeldeVel
         /// <summary>
         /// Initializes a new instance of the ticket class.
         /// </summary>
-        public ticket(double Width, double Height, ArrayList Numberofstamps)
+        public ticket(double Width, double Height, ArrayList Arrayofstamps)
         {
             // Sizes here are taken as points and stored unconverted, unlike the Width and Height
             // setters. The stamp list is kept by reference, and the back list starts empty.
             this._Width = Width;
             this._Height = Height;
-            this._arrayofstamps = Numberofstamps;
+            this._arrayofstamps = Arrayofstamps;
         }
        
 
