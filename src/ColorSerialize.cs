@@ -36,7 +36,7 @@ namespace VeldeVel
                     byte g = System.Byte.Parse(args[3]);
                     byte b = System.Byte.Parse(args[4]);
 
-                    return Color.FromArgb((int)a, (int)r, (int)g, (int)b);
+                    return Color.FromArgb(a, r, g, b);
 
                 default:
                     return Color.Empty;

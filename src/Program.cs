@@ -107,7 +107,7 @@ namespace VeldeVel
                         switch (cmdArgs[i])
                         {
                             case "-source":
-                                source = cmdArgs[++i].ToString();
+                                source = cmdArgs[++i];
                                 break;
                             case "-startnumber":
                                 startNum = Int32.Parse(cmdArgs[++i]);
@@ -117,7 +117,7 @@ namespace VeldeVel
                                 break;
                         }
                     }
-                    batchController _batchController = new batchController(source, template, startNum, range);
+                    new batchController(source, template, startNum, range);
                 }
                 catch(ArgumentException argEx)
                 {

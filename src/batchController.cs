@@ -112,8 +112,6 @@ namespace VeldeVel
         /// </summary>
         private string[] createSourceList(string source)
         {
-           
-            var fileList = new FileInfo(source);
             FileAttributes attr = File.GetAttributes(source);
             string[] allFiles;
             if ((attr & FileAttributes.Directory) == FileAttributes.Directory)

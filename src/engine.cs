@@ -306,7 +306,7 @@ namespace VeldeVel
         /// </summary>
         private static void drawNumber(XGraphics gfx, stamp st, string number, double x, double y)
         {
-            XFont font = new XFont(st.font.FontFamily.Name, st.FontSize, (XFontStyleEx)(int)st.font.Style);
+            XFont font = new XFont(st.font.FontFamily.Name, st.FontSize, (XFontStyleEx)st.font.Style);
             XBrush brush = new XSolidBrush(XColor.FromArgb(st.color.ToArgb()));
             XGraphicsState state = gfx.Save();
             gfx.TranslateTransform(x + st.xAsPoints, y + st.yAsPoints);

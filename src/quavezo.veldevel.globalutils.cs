@@ -83,7 +83,7 @@ namespace VeldeVel
                 tw.WriteLine();
                
                 tw.Write("Control Name: ");
-                tw.Write(ctrl.Name.ToString());
+                tw.Write(ctrl.Name);
                 tw.WriteLine();
 
                 tw.Write("Control Size: ");
@@ -103,7 +103,7 @@ namespace VeldeVel
                 tw.WriteLine();
 
                 tw.Write("Exception:");
-                tw.Write(exception.Message.ToString());
+                tw.Write(exception.Message);
                 tw.WriteLine();
 
 
