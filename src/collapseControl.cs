@@ -162,7 +162,7 @@ namespace VeldeVel
             }
             // Applies the initial Open value only after the header is measured, so a panel
             // designed closed starts at ClosedHeight.
-            isOpenorShut();
+            openOrShut();
 
             // Key handlers are attached to direct children and to their children only, which is
             // two levels; controls nested deeper never fold or open the panel from the keyboard.
@@ -218,7 +218,7 @@ namespace VeldeVel
             this.Invalidate();
         }
 
-        private void isOpenorShut()
+        private void openOrShut()
         {
             if (open)
             {
